@@ -344,3 +344,18 @@ namespace MiteRia.srvBraladorAuth
         }
     }
 }
+
+namespace MiteRia.srvBraladorAuth
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://localhost/cfdipac/server_WS")]
+    public sealed class Cuenta : object
+    {
+        public Cuenta()
+        {
+        }
+    }
+}

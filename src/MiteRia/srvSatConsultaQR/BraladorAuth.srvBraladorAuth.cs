@@ -113,3 +113,14 @@ namespace MiteRia.srvSatConsultaQR
         }
     }
 }
+
+namespace MiteRia.srvSatConsultaQR
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://tempuri.org/", ConfigurationName="srvSatConsultaQR.IConsultaCFDIService")]
+    public interface IConsultaCFDIService
+    {
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IConsultaCFDIService/Consulta", ReplyAction="http://tempuri.org/IConsultaCFDIService/ConsultaResponse")]
+        Acuse Consulta(string expresionImpresa);
+    }
+}
