@@ -143,6 +143,10 @@ namespace App.Xml
             }
             finally
             {
+                if (client.State == CommunicationState.Opened)
+                    client.Close();
+                else
+                    client.Abort();
                 client = null;
                 Retorno = null;
                 Acuse = null;
