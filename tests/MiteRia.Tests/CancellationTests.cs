@@ -61,7 +61,7 @@ namespace MiteRia.Tests
             Assert.StartsWith(NameLookup.ErrorObteniendoToken, token.Message);
 
             Exception files = Assert.Throws<Exception>(() => Cancel("demo2026", "12345678a", "missing.key", "6F2A9C41-0B7D-4E3A-9F1C-2D5B8E7A4C10"));
-            Assert.Equal(NameLookup.EMASD, files.Message);
+            Assert.Equal(NameLookup.ErrorArchivosCerKey, files.Message);
 
             ReturnCancelacion empty = Cancel("demo2026", "12345678a", "prueba.key");
             Assert.True(empty.IsCancelado);

@@ -39,14 +39,14 @@ namespace App.Xml
         /// <returns></returns>
         public ReturnCancelacion CancelCfdi(ref string error, string[] UUIDS, string Usuario, string Password, string RFCEmisor, string RutadelCer, string RutadelKey, string PasswordKey, Environments.ServiceEnvironment opcWebService)
         {
-            string RutadeGeneracionTemporal = Path.Combine(PathProvider.DirAppData(), NameLookup.AND);
+            string RutadeGeneracionTemporal = Path.Combine(PathProvider.DirAppData(), NameLookup.CarpetaTemporal);
             string RutadelCerpfxNuevo = null;
 
             // Both files are checked before any token or signing work starts, so a wrong path
             // fails early with one message.
             if (!FileUtilities.ValidarArchivo(RutadelCer, NameLookup.ExtensionCer) || !FileUtilities.ValidarArchivo(RutadelKey, NameLookup.ExtensionKey))
             {
-                throw new Exception(NameLookup.EMASD);
+                throw new Exception(NameLookup.ErrorArchivosCerKey);
             }
 
             // An access token must be obtained first; the provider's error text is added to the
@@ -57,15 +57,15 @@ namespace App.Xml
             }
 
             // The converted certificate is written next to the original: the last three characters
-            // of the certificate path are replaced by NameLookup.tpcer, so the path must end in a
+            // of the certificate path are replaced by NameLookup.ExtensionPfx, so the path must end in a
             // three-character extension. PasswordKey is passed by reference and may come back
             // changed; the changed value is the one sent to the service.
-            if (!SignatureService.GetSelloCertificado(RutadelCer, RutadelKey, ref PasswordKey, RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.tpcer, ref error, RutadeGeneracionTemporal))
+            if (!SignatureService.GetSelloCertificado(RutadelCer, RutadelKey, ref PasswordKey, RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx, ref error, RutadeGeneracionTemporal))
             {
-                throw new Exception(NameLookup.ERORC + error);
+                throw new Exception(NameLookup.ErrorGenerandoPfx + error);
             }
 
-            RutadelCerpfxNuevo = RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.tpcer;
+            RutadelCerpfxNuevo = RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx;
 
             var client = new BRALADORClient();
 
@@ -111,7 +111,7 @@ namespace App.Xml
                 // Checks that the converted file exists before the call, so a failed conversion
                 // ends as a local error rather than a service fault.
                 if (!File.Exists(RutadelCerpfxNuevo))
-                    throw new Exception(NameLookup.NTFI);
+                    throw new Exception(NameLookup.ErrorPfxNoEncontrado);
 
                 Retorno = client.cancelaCFDI(Usuario, Password, RFCEmisor, FileUtilities.LeerFileToBase64(RutadelCerpfxNuevo), PasswordKey, UUIDS);
                 Acuse = GetAcuse(Retorno, ref error);
@@ -277,7 +277,7 @@ namespace App.Xml
                 }
                 else
                 {
-                    throw new Exception(NameLookup.LTTRT);
+                    throw new Exception(NameLookup.ErrorAcuseNoValido);
                 }
                 return _Acuse;
             }

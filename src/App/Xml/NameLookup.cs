@@ -13,13 +13,13 @@ namespace App.Xml
     {
         public const string ExtensionCer = ".cer";
         public const string ExtensionKey = ".key";
-        public const string tpcer = "pfx";
-        public const string AND = "Temp";
-        public const string EMASD = "El archivo .cer o .key no existe o no tiene la extensión correcta";
+        public const string ExtensionPfx = "pfx";
+        public const string CarpetaTemporal = "Temp";
+        public const string ErrorArchivosCerKey = "El archivo .cer o .key no existe o no tiene la extensión correcta";
         public const string ErrorObteniendoToken = "Error obteniendo el token: ";
-        public const string ERORC = "Error al generar el archivo pfx: ";
-        public const string NTFI = "No se encontró el archivo pfx";
-        public const string LTTRT = "El acuse de cancelación no es válido";
+        public const string ErrorGenerandoPfx = "Error al generar el archivo pfx: ";
+        public const string ErrorPfxNoEncontrado = "No se encontró el archivo pfx";
+        public const string ErrorAcuseNoValido = "El acuse de cancelación no es válido";
 
         public static string URL_DEV
         {
