@@ -15,9 +15,7 @@ namespace App.Xml
         public static string MapPrimaryCode(string value)
         {
             string result = "";
-            string code = value;
-            string key = code;
-            if (code != null)
+            if (value != null)
             {
                 // The table is built lazily. If two threads get here together, both may build it
                 // and the last write wins. Each build holds the same entries, so either copy gives
@@ -51,7 +49,7 @@ namespace App.Xml
                 int index;
                 // A null value skips the lookup and returns empty text. An unknown code also
                 // returns empty text, so callers cannot tell an unknown code from a missing one.
-                if (codes.TryGetValue(key, out index))
+                if (codes.TryGetValue(value, out index))
                 {
                     switch (index)
                     {
@@ -123,9 +121,7 @@ namespace App.Xml
                 return "";
             }
             string result = "";
-            string code = value;
-            string key = code;
-            if (code != null)
+            if (value != null)
             {
                 // This table is separate from PrimaryCodes, even though some keys are the same
                 // (697, 704, 711, 725, 732, 6379). A shared key can map to different text here.
@@ -154,7 +150,7 @@ namespace App.Xml
                     });
                 }
                 int index;
-                if (codes.TryGetValue(key, out index))
+                if (codes.TryGetValue(value, out index))
                 {
                     switch (index)
                     {
