@@ -40,7 +40,6 @@ namespace App.Xml
         public ReturnCancelacion CancelCfdi(ref string error, string[] UUIDS, string Usuario, string Password, string RFCEmisor, string RutadelCer, string RutadelKey, string PasswordKey, Environments.ServiceEnvironment opcWebService)
         {
             string RutadeGeneracionTemporal = Path.Combine(PathProvider.DirAppData(), NameLookup.CarpetaTemporal);
-            string RutadelCerpfxNuevo = null;
 
             // Both files are checked before any token or signing work starts, so a wrong path
             // fails early with one message.
@@ -65,7 +64,7 @@ namespace App.Xml
                 throw new Exception(NameLookup.ErrorGenerandoPfx + error);
             }
 
-            RutadelCerpfxNuevo = RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx;
+            string RutadelCerpfxNuevo = RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx;
 
             var client = new BRALADORClient();
 
@@ -103,7 +102,6 @@ namespace App.Xml
             }
 
             string Retorno = "";
-            Acuse Acuse = new Acuse();
             ReturnCancelacion ReturnCancelacion = new ReturnCancelacion();
 
             try
@@ -114,8 +112,7 @@ namespace App.Xml
                     throw new Exception(NameLookup.ErrorPfxNoEncontrado);
 
                 Retorno = client.cancelaCFDI(Usuario, Password, RFCEmisor, FileUtilities.LeerFileToBase64(RutadelCerpfxNuevo), PasswordKey, UUIDS);
-                Acuse = GetAcuse(Retorno, ref error);
-                ReturnCancelacion.AcuseBE = Acuse;
+                ReturnCancelacion.AcuseBE = GetAcuse(Retorno, ref error);
                 // IsCancelado only means that the service answered and the acknowledgement could
                 // be read; individual invoices may still have been rejected, as their status codes
                 // show.
@@ -147,9 +144,6 @@ namespace App.Xml
                     client.Close();
                 else
                     client.Abort();
-                client = null;
-                Retorno = null;
-                Acuse = null;
             }
             return ReturnCancelacion;
         }
@@ -241,7 +235,7 @@ namespace App.Xml
                         _Acuse.Fecha = Fecha;
                         _Acuse.Rfc = RfcEmisor;
                         _Acuse.AcuseXml = Retorno;
-                        _Acuse.Status = Template[0].Attributes.GetNamedItem("status").Value;
+                        _Acuse.Status = estatus.Value;
                         _Acuse.AcuseDetalle = new List<AcuseDetalle>();
 
                         // The response must contain at least one Signature element, or indexing
@@ -286,14 +280,6 @@ namespace App.Xml
                 // Only the message is kept when the exception is rethrown; the caller shows it as
                 // ErrorDetalle.
                 throw new Exception(ex.Message);
-            }
-            finally
-            {
-                doc = null;
-                Template = null;
-                listaDetalle = null;
-                _detalle = null;
-                RfcEmisor = null;
             }
         }
     }
