@@ -198,7 +198,7 @@ namespace App.Xml
         private Acuse GetAcuse(string Retorno, ref string error)
         {
             XmlDocument doc = new XmlDocument();
-            XmlNodeList Template;
+            XmlNodeList Nodos;
             XmlNodeList XmlSello;
 
             List<AcuseDetalle> listaDetalle = new List<AcuseDetalle>();
@@ -215,21 +215,21 @@ namespace App.Xml
                 doc.XmlResolver = null;
                 doc.LoadXml(Retorno);
 
-                Template = doc.GetElementsByTagName("detalles");
+                Nodos = doc.GetElementsByTagName("detalles");
                 XmlSello = doc.GetElementsByTagName("Signature");
 
                 // Exactly one detalles element is expected; zero or several are treated as an
                 // invalid acknowledgement.
-                if (Template.Count == 1)
+                if (Nodos.Count == 1)
                 {
                     // The Fecha and rfcEmisor attributes must be present; a missing one throws and
                     // the whole acknowledgement is reported as failed.
-                    Fecha = DateTime.Parse(Template[0].Attributes.GetNamedItem("Fecha").Value);
-                    RfcEmisor = Template[0].Attributes.GetNamedItem("rfcEmisor").Value;
+                    Fecha = DateTime.Parse(Nodos[0].Attributes.GetNamedItem("Fecha").Value);
+                    RfcEmisor = Nodos[0].Attributes.GetNamedItem("rfcEmisor").Value;
 
                     // A status on detalles means a single overall result for the request; without
                     // it the result is read per invoice from the folios elements.
-                    estatus = Template[0].Attributes.GetNamedItem("status");
+                    estatus = Nodos[0].Attributes.GetNamedItem("status");
                     if (estatus != null)
                     {
                         _Acuse.Fecha = Fecha;
@@ -247,9 +247,9 @@ namespace App.Xml
                     {
                         // Each folios element must contain UUID and EstatusUUID children, or
                         // reading it throws.
-                        Template = doc.GetElementsByTagName("folios");
+                        Nodos = doc.GetElementsByTagName("folios");
 
-                        foreach (XmlNode node in Template)
+                        foreach (XmlNode node in Nodos)
                         {
                             _detalle = new AcuseDetalle();
                             _detalle.UUID = node["UUID"].InnerText;
