@@ -56,8 +56,8 @@ namespace App.Xml
             }
 
             // The converted certificate is written next to the original: the last three characters
-            // of the certificate path are replaced by NameLookup.ExtensionPfx, so the path must end in a
-            // three-character extension. PasswordKey is passed by reference and may come back
+            // of the certificate path are replaced by NameLookup.ExtensionPfx, so the path must end
+            // in a three-character extension. PasswordKey is passed by reference and may come back
             // changed; the changed value is the one sent to the service.
             if (!SignatureService.GetSelloCertificado(RutadelCer, RutadelKey, ref PasswordKey, RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx, ref error, RutadeGeneracionTemporal))
             {
