@@ -59,12 +59,11 @@ namespace App.Xml
             // of the certificate path are replaced by NameLookup.ExtensionPfx, so the path must end
             // in a three-character extension. PasswordKey is passed by reference and may come back
             // changed; the changed value is the one sent to the service.
-            if (!SignatureService.GetSelloCertificado(RutadelCer, RutadelKey, ref PasswordKey, RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx, ref error, RutadeGeneracionTemporal))
+            string RutadelCerpfxNuevo = RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx;
+            if (!SignatureService.GetSelloCertificado(RutadelCer, RutadelKey, ref PasswordKey, RutadelCerpfxNuevo, ref error, RutadeGeneracionTemporal))
             {
                 throw new Exception(NameLookup.ErrorGenerandoPfx + error);
             }
-
-            string RutadelCerpfxNuevo = RutadelCer.Substring(0, RutadelCer.Length - 3) + NameLookup.ExtensionPfx;
 
             var client = new BRALADORClient();
 
